@@ -1,4 +1,5 @@
 using System.IO;
+using System.Xml.Serialization;
 using ModuleShared;
 
 namespace SpaceEngineersModule
@@ -16,6 +17,20 @@ namespace SpaceEngineersModule
         public string WorldsDir
         {
             get { return Path.Combine(Settings.SpaceEngineers.SteamCMDPath, "Content", "CustomWorlds"); }
+        }
+
+        // Writes the server's SpaceEngineers-Dedicated.cfg; a new world starts from the chosen template.
+        public void WriteConfig(string path)
+        {
+            var config = Settings.Config;
+            if (!Directory.Exists(config.LoadWorld))
+            {
+                config.PremadeCheckpointPath = Path.Combine(WorldsDir, config.DefaultStartWorld);
+            }
+            using (var file = File.Create(path))
+            {
+                new XmlSerializer(typeof(SpaceEngineersConfig.MyConfigDedicated)).Serialize(file, config);
+            }
         }
     }
 }
